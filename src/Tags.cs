@@ -1,0 +1,65 @@
+public class Tags
+{
+	public const string joystick = "Joystick";
+	public const string referrer = "Referrer";
+	public const string radar = "Radar";
+	public const string dogDialoguePanel = "DogDialoguePanel";
+	public const string pointsOfInterest = "POI";
+	public const string mainMenu = "MainMenu";
+	public const string loading = "Loading";
+	public const string opponentPlayer = "Opponent";
+	public const string mainCamera = "MainCamera";
+	public const string cameraPositions = "CameraPositions";
+	public const string LevelThankYou = "LevelThankyou";
+	public const string LevelFail = "LevelFail";
+	public const string LevelComplete = "LevelComplete";
+	public const string LevelSelectionMenu = "LevelSelectionMenu";
+	public const string LockedLevelScriptCoinVideo = "LockedLevelScriptCoinVideo";
+	public const string videoAd = "VideoAd";
+	public const string NoMoreAd = "NoMoreAds";
+	public const string LevelStart = "LevelStart";
+	public const string player = "Player";
+	public const string defaultPosition = "DefaultPosition";
+	public const string playerDetectionSphere = "PlayerDetectionSphere";
+	public const string lbl_HintCount = "lbl_HintCount";
+	public const string BuyMoreHint = "BuyMoreHint";
+	public const string enemy = "Enemy";
+	public const string human = "Human";
+	public const string boat = "boat";
+	public const string eatableAnimal = "EatableAnimal";
+	public const string eatableDolphin = "EatableDolphin";
+	public const string armyMan = "ArmyMan";
+	public const string hud = "Hud";
+	public const string tutorial = "Tutorial";
+	public const string triggerSensitive = "TriggerSensitive";
+	public const string challengeStartCounter = "ChallengeStartCounter";
+	public const string questPickPanel = "QuestPickPanel";
+	public const string PlayerSelectionMenu = "PlayerSelectionMenu";
+	public const string hudTime = "lbl_TimeHUD";
+	public const string hudPoints = "lbl_PointsHUD";
+
+	public const string bg_Event = "bg_Event";
+	public const string lbl_EventDescription = "lbl_EventDescription";
+	public const string btn_Hint = "btn_Hint";
+	public const string AlignedArrow = "AlignedArrow";
+	public const string btn_Up = "btn_Down";
+	public const string btn_Down = "btn_Down";
+
+	public const string terrain = "Terrain";
+	public const string water = "Water";
+	public const string spawnPositions = "SpawnPositions";
+	public const string Ground = "Ground";
+	public const string tutorialArea = "TutorialArea";
+	public const string challengeAreas = "ChallengeAreas";
+	public const string manager = "Manager";
+	public const string levelSelectionMenu = "LevelSelectionMenu";
+	public const string lockedLevelSkip = "LockedLevelSkip";
+	public const string TweetField = "TweetField";
+	public const string TweetPopUp = "TweetPopup";
+	public const string InAppMessage = "InAppMessage";
+	public const string AdNotAvailable = "AdNotAvailable";
+	public const string lbl_CoinsPriceSS = "lbl_CoinsPriceSS";
+	public const string lbl_GemssPriceSS = "lbl_GemsPriceSS";
+	public const string lbl_CoinsSelectionMenu = "lbl_CoinsSelectionMenu";
+	public const string lbl_GemsSelectionMenu = "lbl_GemsSelectionMenu";	
+}
