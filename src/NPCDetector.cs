@@ -96,8 +96,8 @@ public class NPCDetector : MonoBehaviour {
 	}
 
 	void MakeJawsChild(Collider collide){
-		// This sets only the local position and does not reparent the prey, so the effect depends
-		// on what its current parent is.
+		// The prey becomes a child of the jaws and sits at their origin.
+		collide.transform.parent = transform;
 		collide.transform.localPosition = new Vector3 (0, 0, 0);
 		
 		if(Constants.currentLevelType.Equals(Constants.LevelType.HUMAN_KILLING) && collide.tag.Equals("Enemy"))

@@ -259,6 +259,9 @@ public class SoundManager : SingeltonBase<SoundManager> {
 	}
 
 	private void PlayGamePlaySound(){
+
+		this.GetComponent<AudioSource>().Stop();
+		BackgroundSoundSource.Play();
 	}
     private void dontPlaySound()
     {
