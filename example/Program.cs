@@ -92,9 +92,9 @@ static class Program
 		sound.SetActive(false);
 		sound.AddComponent<AudioSource>();
 		SoundManager soundManager = sound.AddComponent<SoundManager>();
-		soundManager.BackgroundSoundSource = sound.AddComponent<AudioSource>();
-		soundManager.gamePlayEffectsSource = sound.AddComponent<AudioSource>();
-		soundManager.runSoundSource = sound.AddComponent<AudioSource>();
+		soundManager.BackgroundSoundSource = Make("Background", sound.transform).AddComponent<AudioSource>();
+		soundManager.gamePlayEffectsSource = Make("Effects", sound.transform).AddComponent<AudioSource>();
+		soundManager.runSoundSource = Make("Run", sound.transform).AddComponent<AudioSource>();
 		soundManager.gamePlayBGSound = new AudioClip { name = "gamePlayBG" };
 		soundManager.shooterSound = new AudioClip { name = "shot" };
 		sound.SetActive(true);

@@ -71,16 +71,16 @@ public abstract class SceneTest
 		rig.AI.WorkingMemory.SetItem<GameObject>(item, null);
 	}
 
-	/// <summary>SoundManager with its four sources; each clip is named after its field.</summary>
+	/// <summary>SoundManager with its music source and three sources of its own; each clip is named after its field.</summary>
 	protected static SoundManager Sound()
 	{
 		GameObject go = Make("SoundManager");
 		go.SetActive(false);
 		go.AddComponent<AudioSource>();
 		var sound = go.AddComponent<SoundManager>();
-		sound.BackgroundSoundSource = go.AddComponent<AudioSource>();
-		sound.gamePlayEffectsSource = go.AddComponent<AudioSource>();
-		sound.runSoundSource = go.AddComponent<AudioSource>();
+		sound.BackgroundSoundSource = Make("Background", go).AddComponent<AudioSource>();
+		sound.gamePlayEffectsSource = Make("Effects", go).AddComponent<AudioSource>();
+		sound.runSoundSource = Make("Run", go).AddComponent<AudioSource>();
 		foreach (FieldInfo field in typeof(SoundManager).GetFields())
 			if (field.FieldType == typeof(AudioClip))
 				field.SetValue(sound, new AudioClip { name = field.Name });
