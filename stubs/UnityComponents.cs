@@ -11,7 +11,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 	}
 
 	/// <summary>An axis-aligned box around the transform's position, for Physics.Raycast.</summary>

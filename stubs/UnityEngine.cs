@@ -360,16 +360,12 @@ namespace UnityEngine
 	{
 		static readonly Dictionary<string, int> ints = new Dictionary<string, int>();
 
-		public static bool HasKey(string key) { return ints.ContainsKey(key); }
-
 		public static int GetInt(string key, int defaultValue = 0)
 		{
 			return ints.TryGetValue(key, out int value) ? value : defaultValue;
 		}
 
 		public static void SetInt(string key, int value) { ints[key] = value; }
-
-		public static void DeleteAll() { ints.Clear(); }
 
 		public static void Save() { }
 	}

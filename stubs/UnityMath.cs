@@ -136,8 +136,6 @@ namespace UnityEngine
 			return Vector3.From(N.Vector3.Transform(point.ToNumerics(), rotation.ToNumerics()));
 		}
 
-		public override string ToString() { return string.Format("({0:F5}, {1:F5}, {2:F5}, {3:F5})", x, y, z, w); }
-
 		N.Quaternion ToNumerics() { return new N.Quaternion(x, y, z, w); }
 		static Quaternion From(N.Quaternion q) { return new Quaternion(q.X, q.Y, q.Z, q.W); }
 	}
