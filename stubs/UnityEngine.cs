@@ -136,8 +136,7 @@ namespace UnityEngine
 		{
 			var c = (Component)Activator.CreateInstance(componentType, true);
 			c.gameObject = this;
-			var added = c as MonoBehaviour;
-			EngineHost.Change(added == null ? new MonoBehaviour[0] : new[] { added }, () => components.Add(c));
+			EngineHost.Change(c, () => components.Add(c));
 			return c;
 		}
 
@@ -293,9 +292,8 @@ namespace UnityEngine
 			get { return isEnabled; }
 			set
 			{
-				var script = this as MonoBehaviour;
 				if (value != isEnabled)
-					EngineHost.Change(script == null ? new MonoBehaviour[0] : new[] { script }, () => isEnabled = value);
+					EngineHost.Change(this, () => isEnabled = value);
 			}
 		}
 
@@ -501,6 +499,12 @@ namespace UnityEngine
 			foreach (Transform child in root.transform.children)
 				scripts.AddRange(Subtree(child.gameObject));
 			return scripts;
+		}
+
+		internal static void Change(Component component, Action change)
+		{
+			var script = component as MonoBehaviour;
+			Change(script == null ? new MonoBehaviour[0] : new[] { script }, change);
 		}
 
 		// Awake runs once the object is first active; OnEnable and OnDisable follow every change of
