@@ -104,6 +104,7 @@ static class Program
 		shooter.AddComponent<Animator>();
 		ShooterController shooterController = shooter.AddComponent<ShooterController>();
 		EngineHost.SetSerializedField(shooterController, "gunShotEffect", shooter.AddComponent<ParticleSystem>());
+		EngineHost.SetSerializedField(shooterController, "Gun", Make("Gun", shooter.transform, "Untagged", 15f, -14.5f));
 		shooter.SetActive(true);
 
 		GameObject hud = Make("Hud", null, "Hud");

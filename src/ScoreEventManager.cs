@@ -22,6 +22,7 @@ public class ScoreEventManager : SingletonForScripts<ScoreEventManager> {
 	public void HideScore()
 	{
 		// Hides after 2 seconds, shorter than the 4-second ratRunEvent banner.
+		CancelInvoke("hideEventPanel");
 		Invoke("hideEventPanel",2.0f);
 	}
 
@@ -33,8 +34,7 @@ public class ScoreEventManager : SingletonForScripts<ScoreEventManager> {
 	public void ratRunEvent(){
 		showEventPanel();
 		GameObject.FindWithTag("lbl_EventDescription").GetComponent<Text>().text = "<size=40><color=red>CATCH THE </color></size><size=70><color=yellow>RAT</color></size>";
-		// A second event inside the 4 seconds queues another hide; the earlier Invoke is not
-		// cancelled, so the banner can vanish sooner than 4 seconds after the newer event.
+		CancelInvoke("hideEventPanel");
 		Invoke ("hideEventPanel", eventPanelTime);
 	}
 		

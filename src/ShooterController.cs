@@ -59,8 +59,7 @@ public class ShooterController : MonoBehaviour
             gunShotEffect.Stop();										//Stop Particle effect of gun
             gunShotEffect.Play();										//Play Particle effect of gun
             SingeltonBase<SoundManager>.Instance.playShooterSound();								//play sound of Gun firing 
-            // This spawns at the prefab's own position, not at the gun.
-            Instantiate(Resources.Load("Effects/GunParticles"));								//create Gun particle on gun
+            Instantiate(Resources.Load("Effects/GunParticles"), Gun.transform.position, Gun.transform.rotation);								//create Gun particle on gun
             playerObject.GetComponent<PlayerController>().GetHit(attackDamagePlayer);				//send message for player to get hit by gun shot
         }
     }
@@ -68,6 +67,7 @@ public class ShooterController : MonoBehaviour
 	//shooter Dies
     public void ShooterDead()
     {																//Shooter Dead when it is detected by player
+        isDead = true;
         shooterAnimator.SetBool("Death", true);
     }
 

@@ -41,11 +41,8 @@ public class SoundManager : SingeltonBase<SoundManager> {
 
 	private bool isGamePlaySound;
 
-	/// <summary>
-	/// This Awake hides the base Awake, so the singleton registration and duplicate destruction in
-	/// the base never run for this class; DontDestroyOnLoad is only called in Start.
-	/// </summary>
-	void Awake(){
+	public override void Awake(){
+		base.Awake();
 
 		// Mute state is applied in Awake so no source is audible before Start begins playback.
 		if(UserPrefs.isSound == false){

@@ -310,6 +310,11 @@ namespace UnityEngine
 			EngineHost.invokes.Add(new EngineHost.Scheduled { target = this, method = methodName, due = Time.time + time, frame = EngineHost.frameCount });
 		}
 
+		public void CancelInvoke(string methodName)
+		{
+			EngineHost.invokes.RemoveAll(s => ReferenceEquals(s.target, this) && s.method == methodName);
+		}
+
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			var coroutine = new Coroutine { target = this, routine = routine };

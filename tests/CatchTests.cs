@@ -85,6 +85,8 @@ public class CatchTests : SceneTest
 		var controller = shooter.AddComponent<ShooterController>();
 		var effect = shooter.AddComponent<ParticleSystem>();
 		EngineHost.SetSerializedField(controller, "gunShotEffect", effect);
+		GameObject gun = At(Make("Gun", shooter), 0f, 1f, 0.5f);
+		EngineHost.SetSerializedField(controller, "Gun", gun);
 		shooter.SetActive(true);
 		EngineHost.Frame();
 
@@ -96,7 +98,7 @@ public class CatchTests : SceneTest
 		Assert.True(shooter.GetComponent<Animator>().GetBool("IsShoot"));
 		Assert.True(effect.isPlaying);
 		Assert.Equal("shooterSound", sound.gamePlayEffectsSource.oneShots[0].name);
-		Assert.NotNull(GameObject.Find("GunParticles(Clone)"));
+		Assert.Equal(gun.transform.position, GameObject.Find("GunParticles(Clone)").transform.position);
 		Assert.Equal(Constants.PLAYER_TOTAL_HEALTH - 3, health.health);
 		EngineHost.Run(2f);
 		Assert.Equal(Constants.PLAYER_TOTAL_HEALTH - 6, health.health);
@@ -104,6 +106,11 @@ public class CatchTests : SceneTest
 		shooter.SendMessage("OnTriggerExit", player.GetComponent<Collider>());
 		Assert.False(Variables.isHumanArea);
 		EngineHost.Run(4f);
+		Assert.Equal(Constants.PLAYER_TOTAL_HEALTH - 6, health.health);
+
+		shooter.SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
+		controller.GetEaten(Make("Mouth", player).transform);
+		EngineHost.Run(2.1f);
 		Assert.Equal(Constants.PLAYER_TOTAL_HEALTH - 6, health.health);
 	}
 

@@ -118,9 +118,12 @@ public class EngineJobTests : SceneTest
 		foreach (GameObject go in scoreManagers)
 			go.AddComponent<ScoreEventManager>();
 		Assert.Same(scoreManagers[0].GetComponent<ScoreEventManager>(), ScoreEventManager.Instance);
+		SoundManager[] sounds = { Sound(), Sound() };
 		EngineHost.Frame();
 		Assert.True(first);
 		Assert.False(second);
+		Assert.True(sounds[0]);
+		Assert.False(sounds[1]);
 		Assert.True(scoreManagers[0] && scoreManagers[1]);
 	}
 }

@@ -19,6 +19,8 @@ public class MenuTests : SceneTest
 		Assert.Equal(60, UserPrefs.totalScore);
 		Assert.Equal(60, PlayerPrefs.GetInt("totalScore"));
 		Assert.Equal("60", Tagged<Text>("lbl_PointsHUD").text);
+		EngineHost.Run(1f);
+		ScoreManager.AddScore(Make("Vase"));
 		EngineHost.Run(1.9f);
 		Assert.Equal(1f, Tagged<CanvasGroup>("bg_Event").alpha);
 		EngineHost.Run(0.2f);
@@ -29,6 +31,8 @@ public class MenuTests : SceneTest
 	public void RatRunEventShowsItsBannerForFourSeconds()
 	{
 		Hud();
+		ScoreManager.AddScore(Make("Vase"));
+		EngineHost.Run(1f);
 		ScoreEventManager.Instance.ratRunEvent();
 		Assert.Matches("CATCH THE .*RAT", Tagged<Text>("lbl_EventDescription").text);
 		Assert.Equal(1f, Tagged<CanvasGroup>("bg_Event").alpha);
