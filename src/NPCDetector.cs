@@ -104,12 +104,12 @@ public class NPCDetector : MonoBehaviour {
 		{
 			// The mission count goes down only when the tag matches the level type.
 			Variables.currentMissionCount--;																
-			collide.transform.localRotation = Quaternion.Euler(90,0,collide.transform.localRotation.z);
+			collide.transform.localRotation = Quaternion.Euler(90,0,collide.transform.localRotation.eulerAngles.z);
 		}
 		if(Constants.currentLevelType.Equals(Constants.LevelType.ANIMAL_KILLING) && collide.tag.Equals("Animal"))
 		{
 			Variables.currentMissionCount--;
-			collide.transform.localRotation = Quaternion.Euler(0,270,collide.transform.localRotation.z);
+			collide.transform.localRotation = Quaternion.Euler(0,270,collide.transform.localRotation.eulerAngles.z);
 		}
 		// Clearing the tag keeps this prey from being counted again.
 		collide.gameObject.tag = "Untagged";

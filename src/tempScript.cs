@@ -26,18 +26,31 @@ public class tempScript : MonoBehaviour {
 		}else if(gameObject.name.Equals("img2")){
 			UnityEngine.UI.Image image = gameObject.GetComponent<UnityEngine.UI.Image> ();
 			
-			// Needs the Image to already have a sprite. Resize changes the texture's size without
-			// scaling its pixels, and Apply uploads the change.
+			// Needs the Image to already have a sprite. The pixels are scaled before Resize, which
+			// keeps none of them, and Apply uploads the change.
+			Color[] pixels = ScaledPixels(img2, image.sprite.texture.width, image.sprite.texture.height);
 			img2.Resize(image.sprite.texture.width, image.sprite.texture.height);
+			img2.SetPixels(pixels);
 			img2.Apply ();
 			Sprite sprite = Sprite.Create(img2, new Rect (0, 0, img2.width, img2.height), new Vector2 (0.5f, 0.5f));
 			image.sprite = sprite;
 		}else if(gameObject.name.Equals("img3")){
 			UnityEngine.UI.Image image = gameObject.GetComponent<UnityEngine.UI.Image> ();
+			Color[] pixels = ScaledPixels(img3, 250, 200);
 			img3.Resize (250, 200);
+			img3.SetPixels(pixels);
 			img3.Apply ();
 			Sprite sprite = Sprite.Create(img3,new Rect (0, 0, img3.width, img3.height), new Vector2 (0.5f, 0.5f));
 			image.sprite = sprite;
 		}
+	}
+
+	// Nearest samples of the texture at the new size, row by row from the bottom as SetPixels takes them.
+	Color[] ScaledPixels(Texture2D texture, int width, int height){
+		Color[] pixels = new Color[width * height];
+		for(int i = 0; i < pixels.Length; i++){
+			pixels[i] = texture.GetPixel(i % width * texture.width / width, i / width * texture.height / height);
+		}
+		return pixels;
 	}
 }

@@ -199,14 +199,22 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		public Texture2D(int width, int height) { this.width = width; this.height = height; }
+		Color[] pixels;
 
+		public Texture2D(int width, int height) { this.width = width; this.height = height; pixels = new Color[width * height]; }
+
+		/// <summary>The engine leaves the contents undefined after a resize; here they are cleared.</summary>
 		public bool Resize(int width, int height)
 		{
 			this.width = width;
 			this.height = height;
+			pixels = new Color[width * height];
 			return true;
 		}
+
+		public Color GetPixel(int x, int y) { return pixels[y * width + x]; }
+
+		public void SetPixels(Color[] colors) { pixels = (Color[])colors.Clone(); }
 
 		public void Apply() { }
 	}

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's math types (UnityEngine): Vector2, Vector3, Quaternion, Rect,
-// Mathf and Random, with Unity's conventions (degrees, left-handed axes, Euler rotation applied
+// Color, Mathf and Random, with Unity's conventions (degrees, left-handed axes, Euler rotation applied
 // Z then X then Y). The quaternion work is handed on to System.Numerics.
 using System;
 using N = System.Numerics;
@@ -12,6 +12,16 @@ namespace UnityEngine
 		public float y;
 
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
+	}
+
+	public struct Color
+	{
+		public float r;
+		public float g;
+		public float b;
+		public float a;
+
+		public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
 	}
 
 	public struct Vector3

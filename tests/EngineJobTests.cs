@@ -76,14 +76,17 @@ public class EngineJobTests : SceneTest
 	public void ImagesGetTheirSpritesFromTheTextures()
 	{
 		var images = new Image[4];
+		Color[] redBelowBlue = { new Color(1f, 0f, 0f), new Color(0f, 0f, 1f) };
 		for (int i = 0; i < 4; i++)
 		{
 			GameObject go = Make("img" + (i + 1));
 			images[i] = go.AddComponent<Image>();
 			var script = go.AddComponent<tempScript>();
 			script.img1 = new Texture2D(512, 512);
-			script.img2 = new Texture2D(16, 16);
-			script.img3 = new Texture2D(16, 16);
+			script.img2 = new Texture2D(1, 2);
+			script.img2.SetPixels(redBelowBlue);
+			script.img3 = new Texture2D(1, 2);
+			script.img3.SetPixels(redBelowBlue);
 			script.img4 = new Texture2D(30, 40);
 		}
 		images[1].sprite = Sprite.Create(new Texture2D(64, 32), new Rect(0f, 0f, 64f, 32f), new Vector2(0.5f, 0.5f));
@@ -95,12 +98,22 @@ public class EngineJobTests : SceneTest
 			Assert.Equal(sizes[2 * i + 1], images[i].sprite.rect.height);
 		}
 		Assert.Equal(64, images[1].sprite.texture.width);
+		foreach (Texture2D scaled in new[] { images[1].sprite.texture, images[2].sprite.texture })
+		{
+			Assert.Equal(redBelowBlue[0], scaled.GetPixel(scaled.width - 1, scaled.height / 2 - 1));
+			Assert.Equal(redBelowBlue[1], scaled.GetPixel(0, scaled.height / 2));
+		}
 	}
 
 	[Fact]
 	public void ManagersAreReachedByInstanceOrCreatedHidden()
 	{
-		GameManager placed = Make("GameManager").AddComponent<GameManager>();
+		GameObject scene = Make("Scene");
+		scene.SetActive(false);
+		Make("Reader", scene).AddComponent<ReadsGameManagerOnAwake>();
+		GameManager placed = Make("GameManager", scene).AddComponent<GameManager>();
+		scene.SetActive(true);
+		EngineHost.Frame();
 		Assert.Same(placed, SingeltonBase<GameManager>.Instance);
 		GAManager created = SingeltonBase<GAManager>.Instance;
 		Assert.Equal(HideFlags.HideAndDontSave, created.gameObject.hideFlags);
@@ -125,5 +138,14 @@ public class EngineJobTests : SceneTest
 		Assert.True(sounds[0]);
 		Assert.False(sounds[1]);
 		Assert.True(scoreManagers[0] && scoreManagers[1]);
+	}
+}
+
+/// <summary>A scene script that reads the GameManager before the manager's own Awake has run.</summary>
+class ReadsGameManagerOnAwake : MonoBehaviour
+{
+	void Awake()
+	{
+		SingeltonBase<GameManager>.Instance.GetGameState();
 	}
 }
